@@ -28,7 +28,7 @@ namespace AxSDIOPARAMLib
 
         public virtual void Terminate()
         {
-            if (_SDIOParamCtrl == null) throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Terminate", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            if (_SDIOParamCtrl == null) throw new AxHost.InvalidActiveXStateException("Terminate", AxHost.ActiveXInvokeKind.MethodInvoke);
             _SDIOParamCtrl.Terminate();
         }
 
