@@ -38,7 +38,7 @@ namespace AxSDIOPARAMLib
             {
                 // A failed cast or GetOcx error is swallowed, leaving the field null so later
                 // calls raise InvalidActiveXStateException.
-                _SDIOParamCtrl = ((SDIOPARAMLib.ISDIOParamCtrl)(this.GetOcx()));
+                _SDIOParamCtrl = (SDIOPARAMLib.ISDIOParamCtrl)this.GetOcx();
             }
             catch (Exception)
             {
